@@ -1,0 +1,10 @@
+namespace SolteLin.AVBlocks {
+
+    /// <summary>
+    /// Obsolete; kept for source compatibility only.
+    /// </summary>
+    [System.Obsolete("Not used anymore")]
+    public enum MediaInfoError {
+        NoInput = 1
+    }
+}
