@@ -32,6 +32,7 @@ namespace SolteLin.AVBlocks {
         [DllImport(Lib)] internal static extern int MediaBuffer_dataSize(IntPtr buffer);
         [DllImport(Lib)] internal static extern int MediaBuffer_capacity(IntPtr buffer);
         [DllImport(Lib)] internal static extern int MediaBuffer_freeLinearSpace(IntPtr buffer);
+        [DllImport(Lib)] internal static extern int MediaBuffer_freeSpace(IntPtr buffer);
         [DllImport(Lib)] internal static extern bool MediaBuffer_setData(IntPtr buffer, int dataOffset, int dataSize);
         #endregion
 

@@ -198,7 +198,7 @@ namespace SolteLin.AVBlocks {
         public int FreeSpace {
             get {
                 CheckDisposed();
-                return Native.MediaBuffer_freeLinearSpace(nativeRef);
+                return Native.MediaBuffer_freeSpace(nativeRef);
             }
         }
 

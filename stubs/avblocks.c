@@ -142,6 +142,7 @@ int MediaBuffer_dataOffset(MediaBuffer *b) { return b->offset; }
 int MediaBuffer_dataSize(MediaBuffer *b) { return b->size; }
 int MediaBuffer_capacity(MediaBuffer *b) { return b->capacity; }
 int MediaBuffer_freeLinearSpace(MediaBuffer *b) { return b->capacity - b->offset - b->size; }
+int MediaBuffer_freeSpace(MediaBuffer *b) { return b->capacity - b->size; }
 
 int MediaBuffer_setData(MediaBuffer *b, int dataOffset, int dataSize) {
     if (dataOffset < 0 || dataSize < 0 || dataOffset + dataSize > b->capacity)
