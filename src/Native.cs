@@ -12,6 +12,7 @@ namespace SolteLin.AVBlocks {
         const string Lib = "avblocks";
 
         [DllImport(Lib)] internal static extern IntPtr AVBlocksCreateMediaBuffer(int capacity);
+        [DllImport(Lib)] internal static extern IntPtr AVBlocksCreateStreamInfo(MediaType mediaType);
 
         [DllImport(Lib)] internal static extern void Reference_retain(IntPtr obj);
         [DllImport(Lib)] internal static extern void Reference_release(IntPtr obj);

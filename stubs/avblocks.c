@@ -33,6 +33,16 @@ typedef struct {
     int colorFormat, scanType, frameBottomUp;
 } StreamInfo;
 
+/* A new object holds one reference. */
+static void *new_object(size_t size, int kind) {
+    Reference *obj = calloc(1, size);
+    if (obj) {
+        obj->refs = 1;
+        obj->kind = kind;
+    }
+    return obj;
+}
+
 void Reference_retain(Reference *obj) { obj->refs++; }
 
 static void drop_memory(MediaBuffer *b) {
@@ -69,12 +79,8 @@ int MediaBuffer_alloc(MediaBuffer *b, int capacity, int keepData) {
 }
 
 MediaBuffer *AVBlocksCreateMediaBuffer(int capacity) {
-    MediaBuffer *b = calloc(1, sizeof *b);
-    if (!b)
-        return NULL;
-    b->ref.refs = 1;
-    b->ref.kind = KIND_BUFFER;
-    if (!MediaBuffer_alloc(b, capacity, 0)) {
+    MediaBuffer *b = new_object(sizeof *b, KIND_BUFFER);
+    if (b && !MediaBuffer_alloc(b, capacity, 0)) {
         free(b);
         return NULL;
     }
@@ -153,6 +159,13 @@ int MediaBuffer_setData(MediaBuffer *b, int dataOffset, int dataSize) {
 }
 
 /* Stream descriptions: a getter and a setter for each field */
+
+StreamInfo *AVBlocksCreateStreamInfo(int mediaType) {
+    StreamInfo *s = new_object(sizeof *s, KIND_STREAM_INFO);
+    if (s)
+        s->mediaType = mediaType;
+    return s;
+}
 
 #define FIELD(type, prefix, name, Name) \
     type prefix##_##name(StreamInfo *s) { return s->name; } \
