@@ -57,10 +57,10 @@ namespace SolteLin.AVBlocks {
             this.duration = 0;
             this.id = 0;
             this.program = 0;
-            this.streamType = SolteLin.AVBlocks.StreamType.Unknown;
-            this.streamSubType = SolteLin.AVBlocks.StreamSubType.Unknown;
+            this.streamType = StreamType.Unknown;
+            this.streamSubType = StreamSubType.Unknown;
             this.bitrate = 0;
-            this.bitrateMode = SolteLin.AVBlocks.BitrateMode.Unknown;
+            this.bitrateMode = BitrateMode.Unknown;
         }
 
         #region  Attributes

@@ -9,7 +9,7 @@ namespace SolteLin.AVBlocks {
     public class VideoStreamInfo: StreamInfo {
         public VideoStreamInfo() {
             // The media type is fixed to Video, which the native copy methods require.
-            this.mediaType = SolteLin.AVBlocks.MediaType.Video;
+            this.mediaType = MediaType.Video;
         }
         public int FrameWidth {
             get { return this.frameWidth; }
@@ -61,7 +61,7 @@ namespace SolteLin.AVBlocks {
             }
             // Checked before any setter so that a non-video native description is never partly
             // overwritten.
-            if (SolteLin.AVBlocks.MediaType.Video != Native.StreamInfo_mediaType(nativeVsi)) {
+            if (MediaType.Video != Native.StreamInfo_mediaType(nativeVsi)) {
                 return false;
             }
             Native.VideoStreamInfo_setFrameWidth(nativeVsi, this.frameWidth);
@@ -93,7 +93,7 @@ namespace SolteLin.AVBlocks {
             if (IntPtr.Zero == nativeVsi) {
                 return false;
             }
-            if (SolteLin.AVBlocks.MediaType.Video != Native.StreamInfo_mediaType(nativeVsi)) {
+            if (MediaType.Video != Native.StreamInfo_mediaType(nativeVsi)) {
                 return false;
             }
             this.frameWidth = Native.VideoStreamInfo_frameWidth(nativeVsi);
@@ -127,8 +127,8 @@ namespace SolteLin.AVBlocks {
 			this.displayRatioWidth = 0;
 			this.displayRatioHeight = 0;
 			this.frameRate = 0;
-			this.colorFormat = SolteLin.AVBlocks.ColorFormat.Unknown;
-			this.scanType = SolteLin.AVBlocks.ScanType.Unknown;
+			this.colorFormat = ColorFormat.Unknown;
+			this.scanType = ScanType.Unknown;
 			this.frameBottomUp = false;
 		}
         #region  Attributes
